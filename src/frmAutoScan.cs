@@ -33,7 +33,7 @@ namespace AutoScan
                 {
                     CreateHandle();
                     Tara();
-                    BeginInvoke(new Action(Close));
+                    BeginInvoke(new Action(Application.ExitThread));
                 }
             }
             base.SetVisibleCore(value);
