@@ -26,24 +26,24 @@ namespace AutoScan
                 // skipping earlier ones.
                 if (string.IsNullOrEmpty(args[0]) == false)
                 {
-                    clsSettings.resimKayitYolu = args[0].ToString();
+                    clsSettings.resimKayitYolu = args[0];
                 }
 
                 if (args.Length > 1 && string.IsNullOrEmpty(args[1]) == false)
                 {
-                    clsSettings.taranacakDosyaIsmi = args[1].ToString();
+                    clsSettings.taranacakDosyaIsmi = args[1];
                 }
 
                 if (args.Length > 2 && string.IsNullOrEmpty(args[2]) == false)
                 {
                     // bool.Parse accepts only "true" or "false" (any case); other text throws
                     // FormatException and the program stops before the form opens.
-                    clsSettings.otomatikBasla = bool.Parse(args[2].ToString());
+                    clsSettings.otomatikBasla = bool.Parse(args[2]);
                 }
 
                 if (args.Length > 3 && string.IsNullOrEmpty(args[3]) == false)
                 {
-                    clsSettings.programiGizliBaslat = bool.Parse(args[3].ToString());
+                    clsSettings.programiGizliBaslat = bool.Parse(args[3]);
                 }
 
 
